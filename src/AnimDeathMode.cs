@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// How the death animation falls.
+/// </summary>
+public enum AnimDeathMode
+{
+    FallForward,
+    FallForwardInverse,
+    FallDown
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Normal is 0 and is the default mode.
+/// </summary>
+public enum ChallengeMode
+{
+	Normal,
+	FreeFall,
+	RainbowFlower
+}

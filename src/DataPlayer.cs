@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// One-time prizes that can be recorded for the player.
+/// </summary>
+public enum PlayerPrize
+{
+	CNY2016,
+	FirstPurchase
+}
+
+/// <summary>
+/// None is 0, the suit with no gadget.
+/// </summary>
+public enum Gadget
+{
+	None,
+	Arrow,
+	Bomb,
+	Snowball,
+	Wings,
+	Hook,
+	Diving,
+	Fire,
+	Electric,
+	Dragon,
+	Unicorn,
+	Dino
+}

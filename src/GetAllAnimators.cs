@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GetAllAnimators : MonoBehaviour 
+{
+	public Animator[] m_animators;
+	public bool m_includeInactive = true;
+}

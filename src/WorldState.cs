@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Locked is 0, so a default world is locked.
+/// </summary>
+public enum WorldState
+{
+	Locked,
+	UnlockedNew,
+	Unlocked
+}
