@@ -154,3 +154,16 @@ public enum AchievementTabState {
     Unlocked = 2,
     Unread = 3
 }
+
+public class AchievementsManager
+{
+	/// <summary>
+	/// The state of each achievement, indexed by its Achievement value.
+	/// </summary>
+	public AchievementTabState[] m_states = new AchievementTabState[(int)Achievement.MAX];
+
+	public void MarkAsRead(Achievement achievement)
+	{
+		m_states[(int)achievement] = AchievementTabState.Unlocked;
+	}
+}

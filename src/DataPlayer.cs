@@ -27,3 +27,22 @@ public enum Gadget
 	Unicorn,
 	Dino
 }
+
+public class DataPlayer
+{
+	public int m_tokens;
+	AchievementsManager m_achievements = new AchievementsManager();
+
+	/// <summary>
+	/// Tokens given for free, such as by a rewarded ad.
+	/// </summary>
+	public void AddTokensFree(int amount)
+	{
+		m_tokens += amount;
+	}
+
+	public AchievementsManager GetAchievements()
+	{
+		return m_achievements;
+	}
+}

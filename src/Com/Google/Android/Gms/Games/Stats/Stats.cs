@@ -24,7 +24,7 @@ namespace Com.Google.Android.Gms.Games.Stats
         /// <summary>
         /// When forceReload is true, the stats are reloaded instead of taken from the cache.
         /// </summary>
-        PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient apiClient, bool forceReload);
+        PendingResult<Stats_LoadPlayerStatsResult> loadPlayerStats(GoogleApiClient apiClient, bool forceReload);
     }
 
     public interface Stats_LoadPlayerStatsResult : Result
