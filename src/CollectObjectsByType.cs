@@ -95,6 +95,7 @@ public class CollectObjectsByType : MonoBehaviour
 			Console.LogError("CollectObjectsByType:: no objects in list");
 			return;
 		}
+		UnityEditor.Selection.objects = m_collection;
     }
 	
 	[ContextMenu("Select all gameobjects")]
@@ -114,5 +115,6 @@ public class CollectObjectsByType : MonoBehaviour
 			if((o is MonoBehaviour) && (o as MonoBehaviour).gameObject != null)
 				goCollection.Add( (o as MonoBehaviour).gameObject );
 		}
+		UnityEditor.Selection.objects = goCollection.ToArray();
     }
 }
