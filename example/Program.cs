@@ -41,7 +41,7 @@ public static class Program
 
 		GameObject bridge = GameObject.Find("AMenu");
 		Show("A2 catalogue: com.iap.money800 is " + AMenu.mInstance.getHint("com.iap.money800") + " for " + AMenu.mInstance.getPriceStr("com.iap.money800"));
-		Show("A3 purchase of com.iap.money800, then the Android layer's success:");
+		Show("A3 purchase of com.iap.money800; the billing stand-in never pays, so the example sends the success itself:");
 		bridge.SendMessage("showDialogBuyGem", "com.iap.money800");
 		bridge.SendMessage("onPaySuccess", "com.iap.money800");
 		bridge.SendMessage("onAdReward", "0,3,1");

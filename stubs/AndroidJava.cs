@@ -41,7 +41,7 @@ namespace UnityEngine
 			calls.Add(line);
 			foreach (object arg in args ?? new object[0])
 				(arg as AndroidJavaRunnable)?.Invoke();
-			if (typeof(T).IsAssignableFrom(typeof(AndroidJavaClass)) && typeof(T) != typeof(object))
+			if (typeof(AndroidJavaObject).IsAssignableFrom(typeof(T)))
 				return (T)(object)new AndroidJavaClass(member);
 			return default(T);
 		}

@@ -27,7 +27,7 @@ public class UILabel : MonoBehaviour
 public class UISprite : MonoBehaviour
 {
 	public string spriteName;
-	public Color color = Color.white;
+	public Color color;
 }
 
 public class UITexture : MonoBehaviour
