@@ -28,7 +28,7 @@ public class AdjustWidth : MonoBehaviour
 		if (label != null)
 		{
 			// m_screenOffsetH is added to every width set below and may be negative.
-			label.lineWidth = (int)(width + m_screenOffsetH);
+			label.lineWidth = width + m_screenOffsetH;
 		}
 		
 		// UITexture

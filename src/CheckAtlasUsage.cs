@@ -50,10 +50,9 @@ public class CheckAtlasUsage : MonoBehaviour
 		sprites = gameObject.GetComponentsInChildren<UISprite>(m_includeInactive);
 		foreach(UIAtlas.Sprite s in atlas.spriteList)
 		{
-			SpriteUsage newSpriteUsage = new SpriteUsage();
-			newSpriteUsage.spriteName = s.name;
-			newSpriteUsage.count = 0;
-			SpriteUsage spriteUsage = newSpriteUsage;
+			SpriteUsage spriteUsage = new SpriteUsage();
+			spriteUsage.spriteName = s.name;
+			spriteUsage.count = 0;
 			foreach(UISprite g in sprites)
 			{
 				if(g.spriteName == spriteUsage.spriteName)
@@ -71,10 +70,9 @@ public class CheckAtlasUsage : MonoBehaviour
 		sprites = gameObject.GetComponentsInChildren<UISprite>(m_includeInactive);
 		foreach(UIAtlas.Sprite s in atlas.spriteList)
 		{
-			SpriteUsage newSpriteUsage = new SpriteUsage();
-			newSpriteUsage.spriteName = s.name;
-			newSpriteUsage.count = 0;
-			SpriteUsage spriteUsage = newSpriteUsage;
+			SpriteUsage spriteUsage = new SpriteUsage();
+			spriteUsage.spriteName = s.name;
+			spriteUsage.count = 0;
 			foreach(UISprite g in sprites)
 			{
 				if(g.spriteName == spriteUsage.spriteName)
