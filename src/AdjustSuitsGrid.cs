@@ -66,12 +66,12 @@ public class AdjustSuitsGrid : MonoBehaviour {
 			}
 		}
 
-		var adjusted_clipRange_two = m_dragPanel.GetComponent<UIPanel>().clipRange;
+		var adjustedClipRange = m_dragPanel.GetComponent<UIPanel>().clipRange;
 		// The clip centre is set opposite to the panel's offset so the clipped area stays over the
 		// same view.
-		adjusted_clipRange_two.x = -m_posX;
+		adjustedClipRange.x = -m_posX;
 		
-		m_dragPanel.GetComponent<UIPanel>().clipRange = adjusted_clipRange_two;
+		m_dragPanel.GetComponent<UIPanel>().clipRange = adjustedClipRange;
 		
 		
 		m_dragPanel.transform.localPosition = new Vector3(m_posX, m_posY, 0f);

@@ -23,7 +23,7 @@ public class CheckFontUsage : MonoBehaviour
 	}
 	
 	[ContextMenu("Collect Labels by Font")]
-	public void CollectSprites()
+	public void CollectLabels()
 	{
 		if(!m_font)
 		{

@@ -38,7 +38,7 @@ public class CollectLabels : MonoBehaviour
 	public bool m_includeInactive = true;
 	
 	[ContextMenu("Collect Labels")]
-	public void CollectSprites()
+	public void CollectMatchingLabels()
 	{
 		// A fresh list is made on every run, so labels from the last search are dropped.
 		m_labelList = new List<UILabel>();

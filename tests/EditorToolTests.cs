@@ -83,10 +83,10 @@ public class EditorToolTests
 	{
 		CheckFontUsage check = m_root.AddComponent<CheckFontUsage>();
 		check.m_font = m_fontA;
-		Assert.StartsWith("L1\nL3\n", Host.Log(check.CollectSprites));
+		Assert.StartsWith("L1\nL3\n", Host.Log(check.CollectLabels));
 		Assert.Equal(new[] { m_l1, m_l3 }, check.m_labelList);
 		check.m_font = null;
-		Assert.StartsWith("[error] No font is set in Root", Host.Log(check.CollectSprites));
+		Assert.StartsWith("[error] No font is set in Root", Host.Log(check.CollectLabels));
 	}
 
 	[Fact]
@@ -110,7 +110,7 @@ public class EditorToolTests
 		collect.m_labelFont = new[] { m_fontA };
 		collect.m_labelShrinkToFitConsider = true;
 		collect.m_labelShrinkToFit = true;
-		collect.CollectSprites();
+		collect.CollectMatchingLabels();
 		Assert.Equal(new[] { m_l1 }, collect.m_labelList);
 		collect.m_setToSymbolStyle = UIFont.SymbolStyle.Uncolored;
 		collect.m_setToSupportEncoding = true;
@@ -126,15 +126,15 @@ public class EditorToolTests
 	{
 		CollectLabels collect = m_root.AddComponent<CollectLabels>();
 		collect.m_labelFontConsider = true;
-		Assert.Contains("[error] Root:CollectLabels: fonts marked to be considered, but no fonts were chosen.", Host.Log(collect.CollectSprites));
+		Assert.Contains("[error] Root:CollectLabels: fonts marked to be considered, but no fonts were chosen.", Host.Log(collect.CollectMatchingLabels));
 		Assert.Equal(new[] { m_l1, m_l2, m_l3 }, collect.m_labelList);
 		collect.m_labelSupportEncodingConsider = true;
 		collect.m_labelSupportEncoding = true;
-		Host.Log(collect.CollectSprites);
+		Host.Log(collect.CollectMatchingLabels);
 		Assert.Equal(new[] { m_l2 }, collect.m_labelList);
 		collect.m_labelSupportEncodingConsider = false;
 		collect.m_labelSymbolStyleConsider = true;
-		Host.Log(collect.CollectSprites);
+		Host.Log(collect.CollectMatchingLabels);
 		Assert.Equal(new[] { m_l3 }, collect.m_labelList);
 	}
 
