@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Plays the host over the stand-ins: the game at boot, the Android layer's messages, the player's
-/// Start and Update, and the editor's context menu. Each job prints what a screen would show.
+/// Start and Update, and the editor's context menu. Each part prints what a screen would show.
 /// </summary>
 public static class Program
 {
@@ -37,17 +37,17 @@ public static class Program
 	{
 		Screen.SetResolution(1920, 1080, true);
 		AMenu.CreateInstance();
-		Show("A1 bridge: font " + UILabel.defaultFont.name + ", review " + AMenu.mInstance.isReview());
+		Show("Bridge: font " + UILabel.defaultFont.name + ", review " + AMenu.mInstance.isReview());
 
 		GameObject bridge = GameObject.Find("AMenu");
-		Show("A2 catalogue: com.iap.money800 is " + AMenu.mInstance.getHint("com.iap.money800") + " for " + AMenu.mInstance.getPriceStr("com.iap.money800"));
-		Show("A3 purchase of com.iap.money800; the billing stand-in never pays, so the example sends the success itself:");
+		Show("Catalogue: com.iap.money800 is " + AMenu.mInstance.getHint("com.iap.money800") + " for " + AMenu.mInstance.getPriceStr("com.iap.money800"));
+		Show("Purchase of com.iap.money800; the billing stand-in never pays, so the example sends the success itself:");
 		bridge.SendMessage("showDialogBuyGem", "com.iap.money800");
 		bridge.SendMessage("onPaySuccess", "com.iap.money800");
 		bridge.SendMessage("onAdReward", "0,3,1");
 		bridge.SendMessage("onAdReward", "0,4,0");
-		Show("A4 rewards: tokens " + g_SaveData.m_curPlayer.m_tokens + ", lives " + g_SaveData.m_game.m_lives + ", saved lives " + PlayerPrefs.GetInt("lives"));
-		Show("A5 free token 1 again: " + AMenu.IsFreeToken1Aevalible() + ", free gem: " + AMenu.IsFreeGemAevalible());
+		Show("Rewards: tokens " + g_SaveData.m_curPlayer.m_tokens + ", lives " + g_SaveData.m_game.m_lives + ", saved lives " + PlayerPrefs.GetInt("lives"));
+		Show("Free token 1 again: " + AMenu.IsFreeToken1Aevalible() + ", free gem: " + AMenu.IsFreeGemAevalible());
 
 		UICamera root = new GameObject("UI Root").AddComponent<UICamera>();
 		AchievementTab tab = Add<AchievementTab>("Tab", root);
@@ -96,13 +96,13 @@ public static class Program
 		}
 
 		tab.SetData(new AchievementInfo { m_number = (int)Achievement.COMBO_3, m_name = "Combo", m_desc = "Make a combo of 3", m_state = AchievementTabState.Unread });
-		Show("B1 tab: " + tab.m_numberLabel.text + " | " + tab.m_nameLabel.text + " | " + tab.m_descritptionLabel.text + " | XP button shown " + tab.m_xpButton.gameObject.activeSelf);
+		Show("Tab: " + tab.m_numberLabel.text + " | " + tab.m_nameLabel.text + " | " + tab.m_descritptionLabel.text + " | XP button shown " + tab.m_xpButton.gameObject.activeSelf);
 		tab.GetXP();
-		Show("B1 after XP: " + g_SaveData.m_curPlayer.GetAchievements().m_states[(int)Achievement.COMBO_3] + ", XP button shown " + tab.m_xpButton.gameObject.activeSelf);
+		Show("Tab after XP: " + g_SaveData.m_curPlayer.GetAchievements().m_states[(int)Achievement.COMBO_3] + ", XP button shown " + tab.m_xpButton.gameObject.activeSelf);
 		grid.Center(Gadget.Wings);
-		Show("B2 outfit panel: x " + drag.transform.localPosition.x + ", y " + drag.transform.localPosition.y + ", clip x " + drag.GetComponent<UIPanel>().clipRange.x + ", drag " + drag.scale.x);
-		Show("B3 title width: " + title.lineWidth);
-		Show("B4 analytics: " + string.Join(", ", analytics.androidTrackingCode, analytics.productName, analytics.bundleIdentifier, analytics.bundleVersion));
+		Show("Outfit panel: x " + drag.transform.localPosition.x + ", y " + drag.transform.localPosition.y + ", clip x " + drag.GetComponent<UIPanel>().clipRange.x + ", drag " + drag.scale.x);
+		Show("Title width: " + title.lineWidth);
+		Show("Analytics: " + string.Join(", ", analytics.androidTrackingCode, analytics.productName, analytics.bundleIdentifier, analytics.bundleVersion));
 
 		CheckAtlasUsage atlasUsage = root.gameObject.AddComponent<CheckAtlasUsage>();
 		atlasUsage.atlas = atlas;
@@ -119,17 +119,17 @@ public static class Program
 		CollectObjectsByType objects = root.gameObject.AddComponent<CollectObjectsByType>();
 		objects.m_object = title;
 		Menu(objects, "Collect Objects", "Select all", "Select all gameobjects");
-		Show("C5 selection: " + string.Join(", ", UnityEditor.Selection.objects.Select(o => o.ToString())));
+		Show("Selection: " + string.Join(", ", UnityEditor.Selection.objects.Select(o => o.ToString())));
 		Menu(root.gameObject.AddComponent<FindLoadingSprites>(), "Find LoadingSprite");
-		Show("C6 loading sprites: " + root.GetComponent<FindLoadingSprites>().m_list.Count);
+		Show("Loading sprites: " + root.GetComponent<FindLoadingSprites>().m_list.Count);
 		root.gameObject.AddComponent<FindSprites>().m_spriteName = "coin";
 		Menu(root.GetComponent<FindSprites>(), "Find Sprites");
-		Show("C7 coin sprites: " + string.Join(", ", root.GetComponent<FindSprites>().m_spriteList.Select(s => s.name)));
+		Show("Coin sprites: " + string.Join(", ", root.GetComponent<FindSprites>().m_spriteList.Select(s => s.name)));
 		Menu(root.gameObject.AddComponent<GetAllButtons>(), "Collect Buttons");
-		Show("C8 white hover buttons: " + string.Join(", ", root.GetComponent<GetAllButtons>().m_buttons.Select(b => b.name)));
+		Show("White hover buttons: " + string.Join(", ", root.GetComponent<GetAllButtons>().m_buttons.Select(b => b.name)));
 		root.gameObject.AddComponent<GetSpritesBySpritename>().m_SearchString = "o";
 		Menu(root.GetComponent<GetSpritesBySpritename>(), "Collect Sprites");
-		Show("C9 sprites with \"o\": " + string.Join(", ", root.GetComponent<GetSpritesBySpritename>().m_contents));
+		Show("Sprites with \"o\": " + string.Join(", ", root.GetComponent<GetSpritesBySpritename>().m_contents));
 		root.gameObject.AddComponent<SpriteUses>().m_atlas = atlas;
 		Menu(root.GetComponent<SpriteUses>(), "List Atlas Usability");
 	}
